@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class LightInit : MonoBehaviour {
+
+    public bool nIsShadow = true;
+    void Start () {
+	}
+}

@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Direction an automatic driver moves along its route.
+/// </summary>
+[Serializable]
+public enum AutoDriverMode
+{
+	GoForward,
+	GoBack
+}

@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Whether a car drives itself or stays under fixed control.
+/// </summary>
+[Serializable]
+public enum CarMode
+{
+	autoDriver,
+	fixedDriver
+}

@@ -1,0 +1,11 @@
+using System;
+
+/// <summary>
+/// Device layout the game starts with, tablet or phone.
+/// </summary>
+[Serializable]
+public enum INITSTATE
+{
+	PAD,
+	PHONE
+}

@@ -1,0 +1,132 @@
+using Boo.Lang;
+using UnityEngine;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class MyDriverCamera : MonoBehaviour
+{
+	public float dx;
+	public float dy;
+	private float x;
+	private float y;
+	private float z;
+	public ChangeView changeView;
+	private Gyroscope gyro;
+	private bool gyroBool;
+	private Quaternion euQua;
+
+	public virtual void Start()
+	{
+		changeView = (ChangeView)transform.root.Find("PlayerCar").GetComponent(typeof(ChangeView));
+		EasyTouch.SetCamera(transform.GetComponent<Camera>());
+		gyroBool = Input.isGyroAvailable;
+		if (gyroBool)
+		{
+			gyro = Input.gyro;
+			gyro.enabled = GameConfig.nGyro;
+			euQua = gyro.attitude;
+		}
+		GetComponent<Camera>().backgroundColor = new Color(1f, 1f, 1f, 1f);
+	}
+
+	public virtual void LateUpdate()
+	{
+		Vector3 val = transform.localEulerAngles;
+		x = val.x;
+		y = val.y;
+		z = val.z;
+		y += dx;
+		x += dy;
+		if (changeView.cameraPos == 1)
+		{
+			if (gyroBool && GameConfig.nGyro)
+			{
+				if (EasyTouch.GetTouchCount() == 0)
+				{
+					if (!gyro.enabled)
+					{
+						gyro.enabled = true;
+					}
+					Quaternion val2 = default(Quaternion);
+					val2 = Quaternion.Inverse(euQua);
+					val2 *= gyro.attitude;
+					// Inverse of the previous attitude times the current one gives only this
+					// frame's rotation, so motion adds up without drift. Angles wrap into
+					// -180..180, so 350 becomes -10.
+					float num = val2.eulerAngles.x;
+					float num2 = val2.eulerAngles.y;
+					if (!(num >= -180f))
+					{
+						num += 360f;
+					}
+					if (!(num <= 180f))
+					{
+						num -= 360f;
+					}
+					if (!(num2 >= -180f))
+					{
+						num2 += 360f;
+					}
+					if (!(num2 <= 180f))
+					{
+						num2 -= 360f;
+					}
+					// The sign of gravity.y flips the applied direction to match how the phone is
+					// held.
+					if (gyro.gravity.y >= 0f)
+					{
+						x += num;
+						y += num2;
+					}
+					else
+					{
+						x -= num;
+						y -= num2;
+					}
+				}
+				// The reference is updated even while touching, so motion during a drag is
+				// discarded rather than applied afterwards.
+				euQua = gyro.attitude;
+			}
+			else
+			{
+				if (gyroBool && gyro.enabled)
+				{
+					gyro.enabled = false;
+				}
+			}
+		}
+		// Yaw stays within ±50 degrees: 120 snaps to 50 and 200 snaps to 310.
+		if (!(y <= 50f) && !(y >= 180f))
+		{
+			y = 50f;
+		}
+		else
+		{
+			if (!(y >= 310f) && !(y <= 180f))
+			{
+				y = 310f;
+			}
+		}
+		// Pitch stays within ±45 degrees the same way.
+		if (!(x >= 315f) && !(x <= 180f))
+		{
+			x = 315f;
+		}
+		else
+		{
+			if (!(x <= 45f) && !(x >= 180f))
+			{
+				x = 45f;
+			}
+		}
+		transform.localRotation = Quaternion.Euler(x, y, z);
+		// Drag speed eases off, for example 10, then 9, then 8.1.
+		dx *= 0.9f;
+		dy *= 0.9f;
+	}
+
+	public virtual void Main()
+	{
+	}
+}
