@@ -12,9 +12,10 @@ public class lookatcamera2 : MonoBehaviour
 		Vector3 vector = Camera.main.transform.position - this.transform.position;
 		Vector3 up = this.transform.up;
 		Vector3 vector2 = Vector3.Cross(up, vector);
-		// These two crosses give the part of the camera direction along up, which is then removed.
+		// These two crosses give the camera direction without its part along up: the object faces that
+		// way, with its up kept.
 		vector2 = Vector3.Cross(vector2, up);
-		vector -= vector2;
-		this.transform.rotation = Quaternion.LookRotation(vector);
+		vector = vector2;
+		this.transform.rotation = Quaternion.LookRotation(vector, up);
 	}
 }

@@ -1,0 +1,3 @@
+public class PathTools{
+	public static bool IsPathOver{ get; set; }
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class Tools{
+	public static void ReLoadGame(){
+		Application.LoadLevel(Application.loadedLevelName);
+	}
+}
