@@ -10,7 +10,7 @@ namespace UnityEngine
 {
 	public static class Host
 	{
-		public const float FrameTime = 0.02f;
+		const float FrameTime = 0.02f;
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Object> doomed = new List<Object>();
 		static readonly Dictionary<string, Action> levels = new Dictionary<string, Action>();

@@ -162,11 +162,7 @@ namespace UnityEngine
 			set => localRotation = parent == null ? value : Quaternion.Inverse(parent.rotation) * value;
 		}
 
-		public Vector3 localEulerAngles
-		{
-			get => localRotation.eulerAngles;
-			set => localRotation = Quaternion.Euler(value.x, value.y, value.z);
-		}
+		public Vector3 localEulerAngles => localRotation.eulerAngles;
 
 		public Vector3 up => rotation * Vector3.up;
 	}
