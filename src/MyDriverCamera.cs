@@ -13,7 +13,7 @@ public class MyDriverCamera : MonoBehaviour
 	public ChangeView changeView;
 	private Gyroscope gyro;
 	private bool gyroBool;
-	private Quaternion euQua;
+	private Quaternion lastAttitude;
 
 	public virtual void Start()
 	{
@@ -24,17 +24,17 @@ public class MyDriverCamera : MonoBehaviour
 		{
 			gyro = Input.gyro;
 			gyro.enabled = GameConfig.nGyro;
-			euQua = gyro.attitude;
+			lastAttitude = gyro.attitude;
 		}
 		GetComponent<Camera>().backgroundColor = new Color(1f, 1f, 1f, 1f);
 	}
 
 	public virtual void LateUpdate()
 	{
-		Vector3 val = transform.localEulerAngles;
-		x = val.x;
-		y = val.y;
-		z = val.z;
+		Vector3 angles = transform.localEulerAngles;
+		x = angles.x;
+		y = angles.y;
+		z = angles.z;
 		y += dx;
 		x += dy;
 		if (changeView.cameraPos == 1)
@@ -47,46 +47,45 @@ public class MyDriverCamera : MonoBehaviour
 					{
 						gyro.enabled = true;
 					}
-					Quaternion val2 = default(Quaternion);
-					val2 = Quaternion.Inverse(euQua);
-					val2 *= gyro.attitude;
+					Quaternion turn = Quaternion.Inverse(lastAttitude);
+					turn *= gyro.attitude;
 					// Inverse of the previous attitude times the current one gives only this
 					// frame's rotation, so motion adds up without drift. Angles wrap into
 					// -180..180, so 350 becomes -10.
-					float num = val2.eulerAngles.x;
-					float num2 = val2.eulerAngles.y;
-					if (!(num >= -180f))
+					float turnX = turn.eulerAngles.x;
+					float turnY = turn.eulerAngles.y;
+					if (!(turnX >= -180f))
 					{
-						num += 360f;
+						turnX += 360f;
 					}
-					if (!(num <= 180f))
+					if (!(turnX <= 180f))
 					{
-						num -= 360f;
+						turnX -= 360f;
 					}
-					if (!(num2 >= -180f))
+					if (!(turnY >= -180f))
 					{
-						num2 += 360f;
+						turnY += 360f;
 					}
-					if (!(num2 <= 180f))
+					if (!(turnY <= 180f))
 					{
-						num2 -= 360f;
+						turnY -= 360f;
 					}
 					// The sign of gravity.y flips the applied direction to match how the phone is
 					// held.
 					if (gyro.gravity.y >= 0f)
 					{
-						x += num;
-						y += num2;
+						x += turnX;
+						y += turnY;
 					}
 					else
 					{
-						x -= num;
-						y -= num2;
+						x -= turnX;
+						y -= turnY;
 					}
 				}
 				// The reference is updated even while touching, so motion during a drag is
 				// discarded rather than applied afterwards.
-				euQua = gyro.attitude;
+				lastAttitude = gyro.attitude;
 			}
 			else
 			{
