@@ -27,8 +27,7 @@ public class ChangeWater : MonoBehaviour
 			// Everything is deactivated first so only the chosen entry ends up active; an empty
 			// array makes the final indexing throw.
 			int i = 0;
-			int num = this.waters.Length;
-			while (i < num)
+			while (i < this.waters.Length)
 			{
 				this.waters[i].SetActiveRecursively(false);
 				i++;

@@ -22,14 +22,12 @@ public class WaterMovement : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float time = Time.time;
 		// PingPong bounces between 0 and 100, so the offset stays within 0 to 15; at speed 0.7 one
 		// sweep takes about 143 seconds.
-		float num = Mathf.PingPong(time * this.speed, 100f) * 0.15f;
-		base.gameObject.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(num, num);
-		float num2 = this.alpha;
+		float offset = Mathf.PingPong(Time.time * this.speed, 100f) * 0.15f;
+		base.gameObject.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(offset, offset);
 		Color color = base.gameObject.GetComponent<Renderer>().material.color;
-		color.a = num2;
+		color.a = this.alpha;
 		base.gameObject.GetComponent<Renderer>().material.color = color;
 		// Tiling is reapplied every frame, so inspector edits to waveScale take effect at once.
 		base.gameObject.GetComponent<Renderer>().material.mainTextureScale = new Vector2(this.waveScale, this.waveScale);
