@@ -25,10 +25,10 @@ public class SoundControl : MonoBehaviour
     }
 
     /// <summary>
-    /// Static clip cache indexed by SoundEnum value, shared across instances; the array holds 12
-    /// slots, so enum values past 11 other than Length would throw.
+    /// Static clip cache indexed by SoundEnum value, shared across instances, with one slot for
+    /// each sound before Length.
     /// </summary>
-    private static AudioClip[] _AudioClips = new AudioClip[12];
+    private static AudioClip[] _AudioClips = new AudioClip[(int)SoundEnum.Length];
 
     public void PlaySound(SoundEnum _audio)
     {
@@ -118,8 +118,7 @@ public class SoundControl : MonoBehaviour
     /// </summary>
     AudioClip getAudioClip(string path)
     {
-        AudioClip _res = null;
-        _res = Resources.Load(path) as AudioClip;
+        AudioClip _res = Resources.Load(path) as AudioClip;
         if (_res == null)
         {
             Debug.LogError("！！！！！！！！！！！！！！音效位置：" + path + "错误");
