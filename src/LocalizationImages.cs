@@ -39,7 +39,6 @@ public class LocalizationImages : MonoBehaviour
         _fullname = getFullName(_name);
 		sprite.spriteName = _fullname;
 		
-		Vector3 _scale = sprite.transform.localScale;
 		// MakePixelPerfect resizes the sprite to the new image's pixel size, which matters when
 		// localized images differ in size.
 		if(updateSize){			
