@@ -76,7 +76,7 @@ public class PathManager : MonoBehaviour
     {
 
     }
-    public void ReplacePathPint(PathPoint pathPoint, PathPoint.State state)
+    public void ReplacePathPoint(PathPoint pathPoint, PathPoint.State state)
     {
         switch (state)
         {
