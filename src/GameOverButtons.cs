@@ -26,7 +26,7 @@ public class GameOverButtons : MonoBehaviour {
 		}	
 	}
 
-	void OnRestart(){;
+	void OnRestart(){
 		Tools.ReLoadGame();
 	}
 	
