@@ -2,7 +2,7 @@ using UnityEngine;
 using Xunit;
 using N = System.Numerics;
 
-// The jobs of the car: gears, driver camera and headlights, water, trigger zones and billboards.
+// The car: gears, driver camera and headlights, water, trigger zones and billboards.
 public class CarTests : LevelTest
 {
 	[Fact]

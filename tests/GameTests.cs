@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The jobs of the game: dialogs, game flow, route markers, sounds, items, localization and screen adaptation.
+// The game: dialogs, game flow, route markers, sounds, items, localization and screen adaptation.
 public class DialogTests : LevelTest
 {
 	[Fact]
