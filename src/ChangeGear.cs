@@ -18,9 +18,6 @@ public class ChangeGear : MonoBehaviour
         screenWidth = this.cam.pixelWidth;
         screenHeight = this.cam.pixelHeight;
         carInput = (ScreentInput) (GameObject.FindGameObjectWithTag("MAIN").GetComponent(typeof(ScreentInput)));
-        var pos = cam.WorldToScreenPoint ( transform.position );
-        pos.x = screenWidth*0.6f;
-        pos.y = screenHeight*0.2f;
         startPosition = transform.localPosition;
         // Only the button with index 0 starts visible; others stay hidden until a paired button's
         // tap shows them.

@@ -231,7 +231,6 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		float? setAspect;
-		const float FieldOfView = 60;
 		public Color backgroundColor;
 
 		public float aspect { get => setAspect ?? (float)pixelWidth / pixelHeight; set => setAspect = value; }
@@ -240,13 +239,6 @@ namespace UnityEngine
 
 		public static Camera main => Host.objects.Where(g => g.activeInHierarchy && g.tag == "MainCamera")
 			.Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null && c.enabled);
-
-		public Vector3 WorldToScreenPoint(Vector3 position)
-		{
-			Vector3 v = Quaternion.Inverse(transform.rotation) * (position - transform.position);
-			float focal = pixelHeight / 2f / MathF.Tan(FieldOfView * MathF.PI / 360);
-			return new Vector3(pixelWidth / 2f + v.x * focal / v.z, pixelHeight / 2f + v.y * focal / v.z, v.z);
-		}
 	}
 
 	public static class Debug
