@@ -26,7 +26,7 @@ public class MyDriverCamera : MonoBehaviour
 			gyro.enabled = GameConfig.nGyro;
 			lastAttitude = gyro.attitude;
 		}
-		GetComponent<Camera>().backgroundColor = new Color(1f, 1f, 1f, 1f);
+		GetComponent<Camera>().backgroundColor = Color.white;
 	}
 
 	public virtual void LateUpdate()

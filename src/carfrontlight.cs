@@ -17,7 +17,7 @@ public class carfrontlight : UnityEngine.MonoBehaviour
 	{
 		this.car_frontlights = ((UnityEngine.GameObject)UnityEngine.Resources.Load("Common/Prefab/lightprojector", typeof(UnityEngine.GameObject)));
 		UnityEngine.Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("car_frontlight=", this.car_frontlights));
-		this.clone = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.car_frontlights, new UnityEngine.Vector3(0f, 0f, 0f), UnityEngine.Quaternion.identity));
+		this.clone = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.car_frontlights, UnityEngine.Vector3.zero, UnityEngine.Quaternion.identity));
 		this.Cardisplay = this.transform.Find("Cardisplay").gameObject;
 		// Parenting after instantiating at the world origin means the following local position and
 		// rotation place the projector relative to Cardisplay; Cardisplay must be a direct child
@@ -34,8 +34,8 @@ public class carfrontlight : UnityEngine.MonoBehaviour
 		// keep their look.
 		this.frontlight_l.GetComponent<UnityEngine.Renderer>().material.shader = shader;
 		this.frontlight_r.GetComponent<UnityEngine.Renderer>().material.shader = shader;
-		this.frontlight_r.GetComponent<UnityEngine.Renderer>().material.color = new UnityEngine.Color(1f, 1f, 1f);
-		this.frontlight_l.GetComponent<UnityEngine.Renderer>().material.color = new UnityEngine.Color(1f, 1f, 1f);
+		this.frontlight_r.GetComponent<UnityEngine.Renderer>().material.color = UnityEngine.Color.white;
+		this.frontlight_l.GetComponent<UnityEngine.Renderer>().material.color = UnityEngine.Color.white;
 	}
 
 	public virtual void Update()

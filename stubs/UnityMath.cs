@@ -81,6 +81,8 @@ namespace UnityEngine
 
 		public Color(float r, float g, float b, float a = 1) { this.r = r; this.g = g; this.b = b; this.a = a; }
 
+		public static Color white => new Color(1, 1, 1);
+
 		public override string ToString() => $"RGBA({r:0.###}, {g:0.###}, {b:0.###}, {a:0.###})";
 	}
 
