@@ -9,10 +9,10 @@ public class lookatcamera : MonoBehaviour
 {
 	public virtual void Update()
 	{
-		Vector3 vector = Camera.main.transform.position - this.transform.position;
+		Vector3 toCamera = Camera.main.transform.position - this.transform.position;
 		// Dropping height keeps the object upright; directly above or below the camera the vector
 		// is zero.
-		vector.y = 0f;
-		this.transform.rotation = Quaternion.LookRotation(vector);
+		toCamera.y = 0f;
+		this.transform.rotation = Quaternion.LookRotation(toCamera);
 	}
 }

@@ -9,13 +9,12 @@ public class lookatcamera2 : MonoBehaviour
 {
 	public virtual void Update()
 	{
-		Vector3 vector = Camera.main.transform.position - this.transform.position;
+		Vector3 toCamera = Camera.main.transform.position - this.transform.position;
 		Vector3 up = this.transform.up;
-		Vector3 vector2 = Vector3.Cross(up, vector);
+		Vector3 facing = Vector3.Cross(up, toCamera);
 		// These two crosses give the camera direction without its part along up: the object faces that
 		// way, with its up kept.
-		vector2 = Vector3.Cross(vector2, up);
-		vector = vector2;
-		this.transform.rotation = Quaternion.LookRotation(vector, up);
+		facing = Vector3.Cross(facing, up);
+		this.transform.rotation = Quaternion.LookRotation(facing, up);
 	}
 }
