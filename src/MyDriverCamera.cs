@@ -12,15 +12,15 @@ public class MyDriverCamera : MonoBehaviour
 	private float z;
 	public ChangeView changeView;
 	private Gyroscope gyro;
-	private bool gyroBool;
+	private bool gyroAvailable;
 	private Quaternion lastAttitude;
 
 	public virtual void Start()
 	{
 		changeView = (ChangeView)transform.root.Find("PlayerCar").GetComponent(typeof(ChangeView));
 		EasyTouch.SetCamera(transform.GetComponent<Camera>());
-		gyroBool = Input.isGyroAvailable;
-		if (gyroBool)
+		gyroAvailable = Input.isGyroAvailable;
+		if (gyroAvailable)
 		{
 			gyro = Input.gyro;
 			gyro.enabled = GameConfig.nGyro;
@@ -39,7 +39,7 @@ public class MyDriverCamera : MonoBehaviour
 		x += dy;
 		if (changeView.cameraPos == 1)
 		{
-			if (gyroBool && GameConfig.nGyro)
+			if (gyroAvailable && GameConfig.nGyro)
 			{
 				if (EasyTouch.GetTouchCount() == 0)
 				{
@@ -89,7 +89,7 @@ public class MyDriverCamera : MonoBehaviour
 			}
 			else
 			{
-				if (gyroBool && gyro.enabled)
+				if (gyroAvailable && gyro.enabled)
 				{
 					gyro.enabled = false;
 				}
